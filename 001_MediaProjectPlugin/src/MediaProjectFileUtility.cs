@@ -1,0 +1,41 @@
+using L_RECORD_EDIT_478C701F_99DB_4ae9_B76D_7173E2FC5F17;
+using System;
+
+
+namespace MediaProjectPlugin
+{
+    public class MediaProjectFileUtility : IDisposable
+    {
+        unsafe L_RECORD_EDIT_478C701F_99DB_4ae9_B76D_7173E2FC5F17.IMediaPlayProjectFileInf* m_lpMediaPlayProjectFileInf;
+        unsafe L_RECORD_EDIT_478C701F_99DB_4ae9_B76D_7173E2FC5F17.st_ModuleFN*  m_lpModuleFN ;
+      
+        public unsafe MediaProjectFileUtility()
+        {
+            m_lpMediaPlayProjectFileInf = null;
+        }
+
+        private void OnRelease()
+        {
+        }
+
+        /// <summary>
+        /// A_0 is true when called from the public Dispose; MarshalAs U1 marshals the flag as a
+        /// one-byte value.
+        /// </summary>
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                OnRelease();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            // Runs after Dispose(true) so the release step completes before finalization is
+            // suppressed.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

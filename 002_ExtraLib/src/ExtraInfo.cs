@@ -1,0 +1,9 @@
+namespace ExtraLib
+{
+    /// <summary>
+    /// Extra info.
+    /// </summary>
+    public class ExtraInfo
+    {
+    }
+}
