@@ -66,6 +66,12 @@ namespace PerformancePlugin
         {
         }
 
+        private void eb()
+        {
+            m_PInstance = null;
+            m_lpModuleFN = null;
+        }
+
         protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only the explicit Dispose path calls eb(); with disposing false nothing is released
