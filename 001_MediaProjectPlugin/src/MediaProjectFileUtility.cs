@@ -14,8 +14,10 @@ namespace MediaProjectPlugin
             m_lpMediaPlayProjectFileInf = null;
         }
 
-        private void OnRelease()
+        private unsafe void OnRelease()
         {
+            m_lpMediaPlayProjectFileInf = null;
+            m_lpModuleFN = null;
         }
 
         /// <summary>

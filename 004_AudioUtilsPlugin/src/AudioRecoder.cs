@@ -56,8 +56,17 @@ namespace AudioUtilsPlugin
         #endregion
  
 
-        protected virtual void Dispose(bool disposing)
+        protected unsafe virtual void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                m_lpAudioRecordInf = null;
+                m_lpModuleFN = null;
+                if (m_lpGc.IsAllocated)
+                {
+                    m_lpGc.Free();
+                }
+            }
         }
 
         public void Dispose()
