@@ -21,12 +21,12 @@ namespace MediaProjectPlugin
         }
 
         /// <summary>
-        /// A_0 is true when called from the public Dispose; MarshalAs U1 marshals the flag as a
-        /// one-byte value.
+        /// disposing is true when called from the public Dispose; MarshalAs U1 marshals the flag as
+        /// a one-byte value.
         /// </summary>
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 OnRelease();
             }
