@@ -66,7 +66,7 @@ namespace PerformancePlugin
         {
         }
 
-        private void eb()
+        private void OnRelease()
         {
             m_PInstance = null;
             m_lpModuleFN = null;
@@ -74,11 +74,11 @@ namespace PerformancePlugin
 
         protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Only the explicit Dispose path calls eb(); with disposing false nothing is released
-            // here.
+            // Only the explicit Dispose path calls OnRelease(); with disposing false nothing is
+            // released here.
             if (disposing)
             {
-                eb();
+                OnRelease();
             }
         }
 
