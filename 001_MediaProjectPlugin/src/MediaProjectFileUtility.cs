@@ -21,10 +21,9 @@ namespace MediaProjectPlugin
         }
 
         /// <summary>
-        /// disposing is true when called from the public Dispose; MarshalAs U1 marshals the flag as
-        /// a one-byte value.
+        /// disposing is true when called from the public Dispose.
         /// </summary>
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {

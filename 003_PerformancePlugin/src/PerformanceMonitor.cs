@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace PerformancePlugin
 {
@@ -72,7 +71,7 @@ namespace PerformancePlugin
             m_lpModuleFN = null;
         }
 
-        protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected unsafe virtual void Dispose(bool disposing)
         {
             // Only the explicit Dispose path calls OnRelease(); with disposing false nothing is
             // released here.
