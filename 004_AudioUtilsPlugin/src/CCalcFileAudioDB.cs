@@ -6,7 +6,7 @@ namespace AudioUtilsPlugin
 {
     public class CCalcFileAudioDB : IDisposable
     {
-        #region CAudioPlayer成员
+        #region CCalcFileAudioDB成员
 
             unsafe ICalcFileAudioDBInf* m_lpCalcFileAudioDB;
 
